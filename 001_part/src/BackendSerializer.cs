@@ -7,7 +7,7 @@ public sealed partial class BackendSerializer : TypeModel {
     /// number here must equal the number added there for the same type. Renumbering one side alone
     /// would send a message to the wrong Read overload and fail with an invalid cast.
     /// </summary>
-    protected internal override object Deserialize(int key, object value, ProtoBuf.ProtoReader source) {
+    protected override object Deserialize(int key, object value, ProtoBuf.ProtoReader source) {
         switch(key) {
         case 0: return Read((caravan.protobuf.messages.AutoLoginIdMessage)value, source);
         case 1: return Read((caravan.protobuf.messages.AutoLoginIdResponseMessage)value, source);
