@@ -1,6 +1,11 @@
 using System;
 using System.IO;
+using Assets.Scripts.DataHelpers;
+using Assets.Scripts.Extensions;
 using caravan.protobuf.messages;
+using DAO.Entity;
+using EventsManagers;
+using UnityEngine;
 
 // The protocol's round trip: a status reply with a leaderboard of two members, encoded and
 // decoded through the precompiled BackendSerializer.
@@ -20,3 +25,25 @@ Console.WriteLine("decoded status=" + decoded.status + " ClId=" + decoded.ClId +
     " group=" + decoded.leaderboard.groupId);
 foreach (var member in decoded.leaderboard.members)
     Console.WriteLine("  member " + member.id + " " + member.nickname + " score=" + member.score + " entered=" + member.enterDate);
+
+// The piggy bank: the host builds the map, stores the user's properties (A/B status 1: a bank
+// that empties when its event ends) and a piggy-bank event that ends in two days.
+Console.WriteLine();
+var map = Host.BuildMap();
+Host.StoreProperties("user-1", "1", 20);
+var piggyEvent = new EventEntity { Id = 1, EndTime = (int)DateTimeExtensions.NowInTotalSeconds() + 2 * 24 * 3600 };
+DataHelper.Events.Add(piggyEvent);
+GeneralEventManager.Instance.ProcessPiggyBankEvent(piggyEvent);
+var piggyBank = GeneralEventManager.Instance.PiggyBank;
+Console.WriteLine("piggy bank: coins=" + piggyBank.Coins + " stage=" + piggyBank.Stage + " price=" + piggyBank.CostText);
+for (var level = 21; level <= 27; level++)
+{
+    piggyBank.LevelWin();
+    Console.WriteLine("won level " + level + ": coins=" + piggyBank.Coins + " stage=" + piggyBank.Stage);
+}
+
+var display = map.NewMapContent.PiggyBankDisplay;
+display.Prepare();
+Console.WriteLine("map button: shown=" + display.gameObject.activeSelf + " coins=" + display.CoinsText.text + " time left=" + display.TimeLeft.text);
+StandIn.RunSeconds(2);
+Console.WriteLine("two seconds later: coins=" + display.CoinsText.text + " time left=" + display.TimeLeft.text);

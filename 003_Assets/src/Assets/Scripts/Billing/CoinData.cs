@@ -1,0 +1,7 @@
+namespace Assets.Scripts.Billing
+{
+    public class CoinData
+    {
+        public string PackageName;
+    }
+}

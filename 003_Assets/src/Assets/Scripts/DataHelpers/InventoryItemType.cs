@@ -1,0 +1,8 @@
+namespace Assets.Scripts.DataHelpers
+{
+    public enum InventoryItemType
+    {
+        Coins,
+        PiggyBank
+    }
+}
