@@ -1,10 +1,14 @@
 using System;
 using System.IO;
+using System.Linq;
+using Assets.Scripts.Dialogs;
 using Assets.Scripts.DataHelpers;
 using Assets.Scripts.Extensions;
 using caravan.protobuf.messages;
 using DAO.Entity;
+using Dialogs;
 using EventsManagers;
+using NewMapScene.MapAnimations;
 using UnityEngine;
 
 // The protocol's round trip: a status reply with a leaderboard of two members, encoded and
@@ -47,3 +51,36 @@ display.Prepare();
 Console.WriteLine("map button: shown=" + display.gameObject.activeSelf + " coins=" + display.CoinsText.text + " time left=" + display.TimeLeft.text);
 StandIn.RunSeconds(2);
 Console.WriteLine("two seconds later: coins=" + display.CoinsText.text + " time left=" + display.TimeLeft.text);
+
+// The map plays its piggy-bank step: the bank is due to show its info popup, which the player
+// closes.
+string reported = null;
+new PiggyBankAnimation(shown => reported = shown.ToString()).Process(true);
+Console.WriteLine("piggy-bank map animation shows: " + Host.OpenDialogs());
+UnityEngine.Object.FindObjectsOfType<PiggyBankInfoDialog>()[0].Close();
+StandIn.RunSeconds(1);
+Console.WriteLine("  and reported " + reported + " when it closed");
+
+// The player taps the map button: the info dialog.
+display.OnClick();
+var info = UnityEngine.Object.FindObjectsOfType<PiggyBankInfoDialog>()[0];
+Console.WriteLine("info dialog: " + info.InfoTextTop.text + " / " + info.InfoTextBottom.text);
+Console.WriteLine("  coins=" + info.Coins.text + " price=" + info.PriceText.text + " buy enabled=" + info.BuyButton.activeSelf + " time left=" + info.TimeLeft.text);
+StandIn.RunSeconds(1);
+Console.WriteLine("  one second later: time left=" + info.TimeLeft.text);
+
+Application.internetReachability = NetworkReachability.NotReachable;
+info.PurchasePiggyBank();
+Console.WriteLine("buy with no network: " + Host.OpenDialogs());
+UnityEngine.Object.FindObjectsOfType<SimpleDialog>().Last().Close();
+StandIn.RunSeconds(1);
+Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
+info.PurchasePiggyBank();
+Console.WriteLine("buy from the unpaid store: " + Host.OpenDialogs() + "; coins still " + piggyBank.Coins);
+info.Close();
+UnityEngine.Object.FindObjectsOfType<SimpleDialog>().Last().Close();
+StandIn.RunSeconds(1);
+
+reported = null;
+new PiggyBankAnimation(shown => reported = shown.ToString()).Process(true);
+Console.WriteLine("piggy-bank map animation again: shows '" + Host.OpenDialogs() + "', reported " + reported);

@@ -10,8 +10,15 @@ namespace UnityEngine
 {
     public class Object
     {
-        public string name;
+        private string _name;
         internal bool destroyed;
+
+        // A component goes by its GameObject's name.
+        public string name
+        {
+            get { return this is Component c ? c.gameObject.name : _name; }
+            set { if (this is Component c) c.gameObject.name = value; else _name = value; }
+        }
 
         // A destroyed object compares equal to null, as in the engine.
         public static bool operator ==(Object a, Object b)
@@ -52,6 +59,11 @@ namespace UnityEngine
         }
 
         internal object Copy() { return MemberwiseClone(); }
+
+        public static T[] FindObjectsOfType<T>() where T : MonoBehaviour
+        {
+            return StandIn.behaviours.FindAll(b => b is T && b != null && b.gameObject.activeInHierarchy).ConvertAll(b => (T)b).ToArray();
+        }
     }
 
     public class GameObject : Object
@@ -86,7 +98,7 @@ namespace UnityEngine
 
         public T AddComponent<T>() where T : Component, new()
         {
-            var component = new T { gameObject = this, name = name };
+            var component = new T { gameObject = this };
             components.Add(component);
             if (component is MonoBehaviour behaviour && !isAsset) StandIn.Awake(behaviour);
             return component;

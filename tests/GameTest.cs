@@ -3,6 +3,7 @@ using System.Reflection;
 using Assets.Scripts.Billing;
 using Assets.Scripts.CasualTools.SimpleProperties.DAO;
 using Assets.Scripts.DataHelpers;
+using Assets.Scripts.Dialogs;
 using Assets.Scripts.Extensions;
 using Assets.Scripts.GamePlayScene.Mechanics;
 using Assets.Scripts.MapScene;
@@ -38,8 +39,14 @@ public abstract class GameTest
     protected static MapManager BuildMap()
     {
         var library = StandIn.BlankPrefab<DialogLibrary>();
-        library.PiggyBankInfoDialog = StandIn.BlankPrefab<Assets.Scripts.Dialogs.SimpleDialog>().gameObject;
+        library.PiggyBankInfoDialog = StandIn.BlankPrefab<Dialogs.PiggyBankInfoDialog>().gameObject;
+        library.PiggyBankClaimDialog = StandIn.BlankPrefab<PiggyBankClaimDialog>().gameObject;
+        library.NoConnectionDialog = StandIn.BlankPrefab<SimpleDialog>().gameObject;
+        library.NoConnectionDialog.name = "NoConnectionDialog";
+        library.PurchaseFailedDialog = StandIn.BlankPrefab<SimpleDialog>().gameObject;
+        library.PurchaseFailedDialog.name = "PurchaseFailedDialog";
         UnityEngine.Object.Instantiate(library);
+        UnityEngine.Object.Instantiate(StandIn.BlankPrefab<NewMapScene.MapUIAnimationController>());
         return UnityEngine.Object.Instantiate(StandIn.BlankPrefab<MapManager>());
     }
 
@@ -54,6 +61,12 @@ public abstract class GameTest
         DataHelper.Events.Add(eventEntity);
         GeneralEventManager.Instance.ProcessPiggyBankEvent(eventEntity);
         return GeneralEventManager.Instance.PiggyBank;
+    }
+
+    /// <summary>The dialogs on screen that are not closing, the newest last.</summary>
+    protected static SimpleDialog[] OpenDialogs()
+    {
+        return System.Array.FindAll(UnityEngine.Object.FindObjectsOfType<SimpleDialog>(), d => !d.IsClosing);
     }
 
     protected static void MarkPurchased()

@@ -10,6 +10,9 @@ namespace Utils
         public static DialogLibrary Instance { get; private set; }
 
         public GameObject PiggyBankInfoDialog;
+        public GameObject PiggyBankClaimDialog;
+        public GameObject NoConnectionDialog;
+        public GameObject PurchaseFailedDialog;
 
         private void Awake()
         {

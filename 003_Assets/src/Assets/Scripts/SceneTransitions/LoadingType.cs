@@ -1,0 +1,7 @@
+namespace Assets.Scripts.SceneTransitions
+{
+    public enum LoadingType
+    {
+        Loading
+    }
+}

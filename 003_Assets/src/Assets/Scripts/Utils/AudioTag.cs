@@ -1,0 +1,13 @@
+namespace Assets.Scripts.Utils
+{
+    public enum AudioTag
+    {
+        ChestCardFly,
+        ChestFly,
+        UiClick,
+        UiPiggyCollect,
+        UiPiggyCollectFull,
+        UiPiggyEnter,
+        UiPiggyEnterFull
+    }
+}
