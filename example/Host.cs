@@ -1,4 +1,5 @@
 using System.Linq;
+using Assets.Scripts.CasualTools.Dialogs;
 using Assets.Scripts.CasualTools.SimpleProperties.DAO;
 using Assets.Scripts.DataHelpers;
 using Assets.Scripts.Dialogs;
@@ -33,6 +34,23 @@ public static class Host
         store.UpdateOrCreateValueByKey(UserIdHelper.KeyUserId, userId);
         store.UpdateOrCreateValueByKey("KeyAB_PiggyBank", abStatus);
         store.UpdateOrCreateValueByKey(LevelHelper.KeyHighestLevelUserWon, highestLevelWon.ToString());
+    }
+
+    /// <summary>
+    /// The game's level-win step: records the level and, when the bank says so, plays the collect
+    /// dialog until it has closed, its close callback adding the level's coins.
+    /// </summary>
+    public static Dialogs.PiggyCollectDialog WinLevel(int level)
+    {
+        SimpleDbPropertyDao.Instance.UpdateOrCreateValueByKey(LevelHelper.KeyHighestLevelUserWon, level.ToString());
+        if (!EventsManagers.PiggyBankEventManager.ShouldShowPiggyCollectDialog()) return null;
+        var prefab = StandIn.BlankPrefab<Dialogs.PiggyCollectDialog>();
+        prefab.CoinCollectPrefab = StandIn.BlankPrefab<CollectCoin>().gameObject;
+        prefab.CoinCollectTextPrefab = StandIn.BlankPrefab<TMPro.TextMeshPro>().gameObject;
+        var dialog = DialogManager.Instance.ShowDialog(prefab.gameObject).GetComponent<Dialogs.PiggyCollectDialog>();
+        dialog.SetOnCloseCallback(EventsManagers.GeneralEventManager.Instance.PiggyBank.LevelWin);
+        while (dialog != null) StandIn.RunFrames(1);
+        return dialog;
     }
 
     /// <summary>The names of the dialogs on screen, the newest last.</summary>

@@ -1,7 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
+using Assets.Scripts.CasualTools.Dialogs;
 using Assets.Scripts.Dialogs;
+using CasualTools.Dialogs;
 using Assets.Scripts.DataHelpers;
 using Assets.Scripts.Extensions;
 using caravan.protobuf.messages;
@@ -40,10 +42,12 @@ DataHelper.Events.Add(piggyEvent);
 GeneralEventManager.Instance.ProcessPiggyBankEvent(piggyEvent);
 var piggyBank = GeneralEventManager.Instance.PiggyBank;
 Console.WriteLine("piggy bank: coins=" + piggyBank.Coins + " stage=" + piggyBank.Stage + " price=" + piggyBank.CostText);
+// Each level won plays the collect dialog, whose close callback is the bank's level-win step.
 for (var level = 21; level <= 27; level++)
 {
-    piggyBank.LevelWin();
-    Console.WriteLine("won level " + level + ": coins=" + piggyBank.Coins + " stage=" + piggyBank.Stage);
+    var collect = Host.WinLevel(level);
+    var bubble = collect.WarningText.text != null ? "warning " + collect.WarningText.text : "bubble " + collect.SpeechBubbleText.text;
+    Console.WriteLine("won level " + level + ": " + bubble + ", coins=" + piggyBank.Coins + " stage=" + piggyBank.Stage);
 }
 
 var display = map.NewMapContent.PiggyBankDisplay;
@@ -84,3 +88,23 @@ StandIn.RunSeconds(1);
 reported = null;
 new PiggyBankAnimation(shown => reported = shown.ToString()).Process(true);
 Console.WriteLine("piggy-bank map animation again: shows '" + Host.OpenDialogs() + "', reported " + reported);
+
+// The map's steps are over, so it lets taps through again; a star chest button whose event the
+// scene wires to a line of output.
+SpriteButtonListener.Instance.EnableClicks = true;
+var starChest = UnityEngine.Object.Instantiate(StandIn.BlankPrefab<StarChestButton>());
+starChest.CanBeAnimated = true;
+starChest.m_OnClick = new UnityEngine.Events.UnityEvent();
+starChest.m_OnClick.AddListener(() => Console.WriteLine("  the star chest button's event ran"));
+starChest.ButtonDown();
+Console.WriteLine("star chest button pressed: scale " + starChest.transform.localScale);
+starChest.ButtonUp(true);
+Console.WriteLine("  released: scale " + starChest.transform.localScale);
+
+// The notification prompt, twice: the game stores 0 under NotificationsAsked on its first start.
+PlayerPrefs.SetInt("NotificationsAsked", 0);
+for (var run = 1; run <= 2; run++)
+{
+    new AskNotificationPermissionAnimation(done => { }).Process(true);
+    Console.WriteLine("notification prompt run " + run + ": registrations=" + OneSignal.Registrations);
+}
