@@ -1,11 +1,14 @@
 using System;
 using System.IO;
 using System.Linq;
+using Assets.Scripts.Backend.Commands;
 using Assets.Scripts.CasualTools.Dialogs;
+using Assets.Scripts.CasualTools.SimpleProperties.DAO;
 using Assets.Scripts.Dialogs;
 using CasualTools.Dialogs;
 using Assets.Scripts.DataHelpers;
 using Assets.Scripts.Extensions;
+using Assets.Scripts.Facebook;
 using caravan.protobuf.messages;
 using DAO.Entity;
 using Dialogs;
@@ -107,4 +110,21 @@ for (var run = 1; run <= 2; run++)
 {
     new AskNotificationPermissionAnimation(done => { }).Process(true);
     Console.WriteLine("notification prompt run " + run + ": registrations=" + OneSignal.Registrations);
+}
+
+// The friends' highest levels, asked of the server stand-in for two of the three friends it knows.
+var server = new GameServer();
+server.SetLevel("fb-1", 12);
+server.SetLevel("fb-2", 30);
+server.SetLevel("fb-3", 41);
+var friends = new[] { new FacebookFriend { Id = "fb-1" }, new FacebookFriend { Id = "fb-2" } };
+for (var run = 1; run <= 2; run++)
+{
+    server.UnderMaintenance = run == 2;
+    bool? succeeded = null;
+    var command = new GetFriendsHighestLevelCommand(friends, ok => succeeded = ok);
+    command.ProcessResponse(server.Answer(command.CreateBackendGenericMessage()));
+    Console.WriteLine("friends' levels" + (server.UnderMaintenance ? " (server under maintenance)" : "") + ": stored '" +
+        SimpleDbPropertyDao.Instance.FindValueByKey(FacebookFriendsHelper.KeyLatestLevels) + "', callback " + succeeded +
+        ", refresh needed " + FacebookFriendsHelper.Instance.RefreshFromBackendNeeded);
 }

@@ -1,0 +1,7 @@
+namespace Assets.Scripts.Facebook
+{
+    public class FacebookFriend
+    {
+        public string Id;
+    }
+}
