@@ -7,7 +7,7 @@ using UnityEngine;
 
 namespace DG.Tweening
 {
-    public enum Ease { Unset, Linear, InSine, OutSine, InQuad, OutQuad, InCirc, OutCirc, InBack, OutBack }
+    public enum Ease { Linear, OutSine, InQuad, OutQuad, InCirc, OutCirc, InBack, OutBack }
 
     public class Tween
     {
@@ -45,7 +45,6 @@ namespace DG.Tweening
             switch (ease)
             {
                 case Ease.Linear: return t;
-                case Ease.InSine: return 1 - (float)Math.Cos(t * Math.PI / 2);
                 case Ease.OutSine: return (float)Math.Sin(t * Math.PI / 2);
                 case Ease.InQuad: return t * t;
                 case Ease.InCirc: return 1 - (float)Math.Sqrt(1 - t * t);

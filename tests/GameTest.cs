@@ -10,7 +10,6 @@ using Assets.Scripts.MapScene;
 using DAO.Entity;
 using EventsManagers;
 using UnityEngine;
-using Utils;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -36,18 +35,10 @@ public abstract class GameTest
 
     protected static SimpleDbPropertyDao Store { get { return SimpleDbPropertyDao.Instance; } }
 
+    /// <summary>The map scene, built as the example's host builds it.</summary>
     protected static MapManager BuildMap()
     {
-        var library = StandIn.BlankPrefab<DialogLibrary>();
-        library.PiggyBankInfoDialog = StandIn.BlankPrefab<Dialogs.PiggyBankInfoDialog>().gameObject;
-        library.PiggyBankClaimDialog = StandIn.BlankPrefab<PiggyBankClaimDialog>().gameObject;
-        library.NoConnectionDialog = StandIn.BlankPrefab<SimpleDialog>().gameObject;
-        library.NoConnectionDialog.name = "NoConnectionDialog";
-        library.PurchaseFailedDialog = StandIn.BlankPrefab<SimpleDialog>().gameObject;
-        library.PurchaseFailedDialog.name = "PurchaseFailedDialog";
-        UnityEngine.Object.Instantiate(library);
-        UnityEngine.Object.Instantiate(StandIn.BlankPrefab<NewMapScene.MapUIAnimationController>());
-        return UnityEngine.Object.Instantiate(StandIn.BlankPrefab<MapManager>());
+        return Host.BuildMap();
     }
 
     /// <summary>Stores the user's properties and a piggy-bank event, and hands it on.</summary>
