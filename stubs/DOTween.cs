@@ -126,10 +126,11 @@ namespace DG.Tweening
             active.Clear();
         }
 
-        internal static void Kill(object target)
+        internal static int Kill(object target)
         {
-            foreach (var tween in active.ToArray())
-                if (tween.target == target) { tween.killed = true; active.Remove(tween); }
+            var killed = active.FindAll(tween => tween.target == target);
+            foreach (var tween in killed) { tween.killed = true; active.Remove(tween); }
+            return killed.Count;
         }
     }
 
@@ -193,8 +194,7 @@ namespace DG.Tweening
 
         public static int DOKill(this Transform target, bool complete = false)
         {
-            DOTween.Kill(target);
-            return 0;
+            return DOTween.Kill(target);
         }
 
         public static Tweener DOFade(this SpriteRenderer target, float endValue, float duration)
