@@ -9,9 +9,7 @@ namespace Spine
     public class TrackEntry
     {
         public const float AnimationEnd = 1f;
-        public int TrackIndex;
-        public string AnimationName;
-        public bool Loop;
+        internal bool Loop;
         internal float time;
     }
 
@@ -25,7 +23,7 @@ namespace Spine
 
         public TrackEntry SetAnimation(int trackIndex, string animationName, bool loop)
         {
-            return _tracks[trackIndex] = new TrackEntry { TrackIndex = trackIndex, AnimationName = animationName, Loop = loop };
+            return _tracks[trackIndex] = new TrackEntry { Loop = loop };
         }
 
         internal void Update(float delta)
