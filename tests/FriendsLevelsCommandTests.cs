@@ -63,5 +63,10 @@ public class FriendsLevelsCommandTests : GameTest
         FacebookFriendsHelper.Instance.RefreshFromBackendNeeded = false;
         command.ProcessResponse(null);
         Assert.True(FacebookFriendsHelper.Instance.RefreshFromBackendNeeded);
+
+        FacebookFriendsHelper.Instance.RefreshFromBackendNeeded = false;
+        var withoutCallback = new GetFriendsHighestLevelCommand(Friends, null);
+        withoutCallback.ProcessResponse(new GameServer { UnderMaintenance = true }.Answer(withoutCallback.CreateBackendGenericMessage()));
+        Assert.True(FacebookFriendsHelper.Instance.RefreshFromBackendNeeded);
     }
 }

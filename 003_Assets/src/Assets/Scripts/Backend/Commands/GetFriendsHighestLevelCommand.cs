@@ -81,9 +81,9 @@ namespace Assets.Scripts.Backend.Commands
 
         public override void PerformFailureOperation()
         {
-            if(_onComplete == null) return;
-
             FacebookFriendsHelper.Instance.RefreshFromBackendNeeded = true;
+
+            if(_onComplete == null) return;
 
             _onComplete(false);
         }
