@@ -10,11 +10,15 @@ using Xunit;
 
 public class CollectAndButtonTests : GameTest
 {
+    /// <summary>Marks the "+N" amount text, so that a test finds it in the scene.</summary>
+    private class AmountText : MonoBehaviour { }
+
     private static PiggyCollectDialog ShowCollectDialog(System.Action onClose)
     {
         var prefab = StandIn.BlankPrefab<PiggyCollectDialog>();
         prefab.CoinCollectPrefab = StandIn.BlankPrefab<CollectCoin>().gameObject;
-        prefab.CoinCollectTextPrefab = StandIn.BlankPrefab<TMPro.TextMeshPro>().gameObject;
+        prefab.CoinCollectTextPrefab = StandIn.BlankPrefab<AmountText>().gameObject;
+        prefab.CoinCollectTextPrefab.AddComponent<TMPro.TextMeshPro>();
         var dialog = DialogManager.Instance.ShowDialog(prefab.gameObject).GetComponent<PiggyCollectDialog>();
         dialog.SetOnCloseCallback(onClose);
         return dialog;
@@ -29,9 +33,11 @@ public class CollectAndButtonTests : GameTest
         var dialog = ShowCollectDialog(piggyBank.LevelWin);
         StandIn.RunSeconds(0.5f);
         Assert.Equal(5, Object.FindObjectsOfType<CollectCoin>().Length);
+        Assert.Single(Object.FindObjectsOfType<AmountText>());
         Assert.Equal(SortingLayer.NameToID("Dialogs"), Object.FindObjectsOfType<CollectCoin>()[0].CoinSprite.sortingLayerID);
         StandIn.RunSeconds(2.5f);
         Assert.Empty(Object.FindObjectsOfType<CollectCoin>());
+        Assert.Empty(Object.FindObjectsOfType<AmountText>());
         Assert.Equal("300", dialog.SpeechBubbleText.text);
         Assert.Equal(200, piggyBank.Coins);
 

@@ -250,7 +250,7 @@ namespace Dialogs
                     {
                         return;
                     }
-                    coinText.enabled = false;
+                    Destroy(coinText.gameObject);
                 });
             }
         }
