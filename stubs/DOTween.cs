@@ -17,7 +17,7 @@ namespace DG.Tweening
         internal Func<Action<float>> setup;
         internal Action<float> apply;
         internal Action onComplete;
-        internal bool killed, completed, recyclable = true;
+        internal bool killed, completed;
         public float easeOvershootOrAmplitude = 1.70158f;
 
         internal Tween() { DOTween.active.Add(this); }
@@ -146,7 +146,7 @@ namespace DG.Tweening
     {
         public static T SetEase<T>(this T tween, Ease ease) where T : Tween { tween.ease = ease; return tween; }
         public static T SetDelay<T>(this T tween, float delay) where T : Tween { tween.delay = delay; return tween; }
-        public static T SetRecyclable<T>(this T tween, bool recyclable) where T : Tween { tween.recyclable = recyclable; return tween; }
+        public static T SetRecyclable<T>(this T tween, bool recyclable) where T : Tween { return tween; }
         public static T OnComplete<T>(this T tween, TweenCallback action) where T : Tween { tween.onComplete = () => action(); return tween; }
     }
 

@@ -257,8 +257,8 @@ namespace UnityEngine
 
     public class Animator : Behaviour
     {
-        public int CurrentState { get; private set; }
-        public void Play(int stateNameHash, int layer, float normalizedTime) { CurrentState = stateNameHash; }
+        // Playing a state is drawing, the device's part.
+        public void Play(int stateNameHash, int layer, float normalizedTime) { }
         public static int StringToHash(string name) { return name.GetHashCode(); }
     }
 

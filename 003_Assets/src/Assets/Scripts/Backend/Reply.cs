@@ -5,11 +5,8 @@ namespace Assets.Scripts.Backend
     /// </summary>
     public abstract class Reply
     {
-        protected readonly Command Owner;
-
         protected Reply(Command owner, ReplyReason reason)
         {
-            Owner = owner;
             Reason = reason;
         }
 
