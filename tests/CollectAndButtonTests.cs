@@ -69,7 +69,7 @@ public class CollectAndButtonTests : GameTest
         Assert.Null(StartEvent("0"));
         Assert.False(PiggyBankEventManager.ShouldShowPiggyCollectDialog());
 
-        typeof(PiggyBankEventManager).GetField("_abStatus", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, 1);
+        SetCachedAbStatus(1);
         Assert.False(PiggyBankEventManager.ShouldShowPiggyCollectDialog());
         Store.UpdateOrCreateValueByKey(LevelHelper.KeyHighestLevelUserWon, (PiggyBankEventManager.MinLevel - 1).ToString());
         Assert.True(PiggyBankEventManager.ShouldShowPiggyCollectDialog());

@@ -70,7 +70,7 @@ public class DialogTests : GameTest
         StandIn.RunSeconds(1);
         Assert.Equal("Finished", info.TimeLeft.text);
 
-        typeof(PiggyBankEventManager).GetField("_abStatus", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, PiggyBankEventManager.ABStatusPermanent);
+        SetCachedAbStatus(PiggyBankEventManager.ABStatusPermanent);
         Assert.False(OpenInfoDialog(map).TimeLeftContainer.activeSelf);
     }
 

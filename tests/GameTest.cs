@@ -26,11 +26,17 @@ public abstract class GameTest
         foreach (var type in typeof(PiggyBankEventManager).Assembly.GetTypes())
             type.GetField("_instance", BindingFlags.Static | BindingFlags.NonPublic)?.SetValue(null, null);
         typeof(CaravanBillingHelper).GetField("_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
-        typeof(PiggyBankEventManager).GetField("_abStatus", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, PiggyBankEventManager.ABStatusNone);
+        SetCachedAbStatus(PiggyBankEventManager.ABStatusNone);
         PiggyBankEventManager.MinCoins = 300;
         LevelBuilder.MovedToNextLevel = false;
         DataHelper.Events.Clear();
         Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
+    }
+
+    /// <summary>The A/B status that the bank's manager keeps for the whole run.</summary>
+    protected static void SetCachedAbStatus(int status)
+    {
+        typeof(PiggyBankEventManager).GetField("_abStatus", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, status);
     }
 
     protected static SimpleDbPropertyDao Store { get { return SimpleDbPropertyDao.Instance; } }

@@ -208,7 +208,7 @@ public class PiggyBankTests : GameTest
 
     private static void ResetRun()
     {
-        typeof(PiggyBankEventManager).GetField("_abStatus", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, PiggyBankEventManager.ABStatusNone);
+        SetCachedAbStatus(PiggyBankEventManager.ABStatusNone);
         Store.RemoveKey("KeyAB_PiggyBank");
         DataHelper.Events.Clear();
     }
