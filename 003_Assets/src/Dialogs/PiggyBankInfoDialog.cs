@@ -81,8 +81,7 @@ namespace Dialogs
                 TimeLeftContainer.SetActive(false);
 
                 // With no countdown the bottom text moves up into the freed space.
-                var infoBottomPos = InfoTextBottom.transform.localPosition + Vector3.up * 0.149f;
-                InfoTextBottom.transform.localPosition = infoBottomPos;
+                InfoTextBottom.transform.localPosition += Vector3.up * 0.149f;
             }
         }
 
@@ -161,28 +160,28 @@ namespace Dialogs
             
             string infoText = string.Format(ScriptLocalization.Get("PiggyBankInfoCollect"), PiggyBankEventManager.MinCoins);
 
-            // Stages 2 and 3, and 4 and 5, share texts; any other stage leaves the texts as they
-            // are.
+            // The first-unlocked and unlocked stages, and the first-full and full stages, share
+            // texts; any other stage leaves the texts as they are.
             switch (stage)
             {
-                case (0):
+                case PiggyBankEventManager.StageNew:
                     InfoTextTop.SetText(ScriptLocalization.Get("PiggyBankTitleNew"));
                     InfoTextBottom.SetText(infoText);
                     break;
 
-                case (1):
+                case PiggyBankEventManager.StageLocked:
                     InfoTextTop.SetText(ScriptLocalization.Get("PiggyBankTitleLocked"));
                     InfoTextBottom.SetText(infoText);
                     break;
 
-                case (2):
-                case (3):
+                case PiggyBankEventManager.StageFirstUnlocked:
+                case PiggyBankEventManager.StageUnlocked:
                     InfoTextTop.SetText(ScriptLocalization.Get("GoodWork"));
                     InfoTextBottom.SetText(ScriptLocalization.Get("PiggyBankInfoUnlocked"));
                     break;
 
-                case (4):
-                case (5):
+                case PiggyBankEventManager.StageFirstFull:
+                case PiggyBankEventManager.StageFull:
                     InfoTextTop.SetText(ScriptLocalization.Get("PiggyBankTitleFull"));
                     InfoTextBottom.SetText(ScriptLocalization.Get("PiggyBankInfoFull"));
                     break;
@@ -201,7 +200,7 @@ namespace Dialogs
                 }
             }
 
-			if (coinAmount == 600) {
+			if (coinAmount == PiggyBankEventManager.MaxCoins) {
 				for (var i = 0; i < CoinFullSprites.Length; i++) {
 					CoinFullSprites [i].enabled = true;
 				}
@@ -216,11 +215,11 @@ namespace Dialogs
             PriceText.text = _piggyBank.CostText;
             DisabledPriceText.text = _piggyBank.CostText;
 
-            string getPriceText = ScriptLocalization.Get("Buy");
+            string buyLabel = ScriptLocalization.Get("Buy");
 
             // A localized "Buy" longer than three characters gets a smaller price font and both
             // labels shifted right so they fit together.
-            if (getPriceText.Length > 3)
+            if (buyLabel.Length > 3)
                 {
                 PriceText.fontSizeMax = 7.1f;
                 DisabledPriceText.fontSizeMax = 7.1f;
@@ -281,9 +280,7 @@ namespace Dialogs
         public void PurchaseLocked()
         {
             string lockedText = string.Format(ScriptLocalization.Get("PiggyBankCollectError"), PiggyBankEventManager.MinCoins);
-            var down = Vector3.down;
-
-            MapManager.Instance.ShowErrorMessageAtPosition(lockedText, down);
+            MapManager.Instance.ShowErrorMessageAtPosition(lockedText, Vector3.down);
         }
 
         private void EnableBuyButton(bool value)
@@ -315,9 +312,9 @@ namespace Dialogs
 
         private void MoveTimerPosition(float value)
         {
-            Vector3 moveAmount = TimeLeft.transform.localPosition;
-            moveAmount.x += value;
-            TimeLeft.transform.localPosition = moveAmount;
+            Vector3 position = TimeLeft.transform.localPosition;
+            position.x += value;
+            TimeLeft.transform.localPosition = position;
         }
 
         public void DecreaseTimeLeft()

@@ -89,7 +89,7 @@ namespace Dialogs
             InitAnimationState();
             var pbManager = GeneralEventManager.Instance.PiggyBank;
             // A missing manager counts as not full, so the collect path plays.
-            if (pbManager != null && pbManager.Coins >= EventsManagers.PiggyBankEventManager.MaxCoins)
+            if (pbManager != null && pbManager.Coins >= PiggyBankEventManager.MaxCoins)
             {
                 StartBlockAnimation();
             }
@@ -167,10 +167,9 @@ namespace Dialogs
                 // 100 = 300. This assumes LevelWin has not yet added them to Coins. The value is
                 // not clamped to MaxCoins here.
                 var coins = pbManager == null ? 0 : pbManager.Coins;
-                coins += EventsManagers.PiggyBankEventManager.CoinsForALevel;
-                var message = coins.ToString();
+                coins += PiggyBankEventManager.CoinsForALevel;
                 SpeechBubble.SetActive(true);
-                SpeechBubbleText.text = message;
+                SpeechBubbleText.text = coins.ToString();
                 SpeechBubble.transform.localScale = Vector3.zero;
                 SpeechBubble.transform.DOScale(2.3f, 0.5f).SetEase(Ease.OutBack);
             });

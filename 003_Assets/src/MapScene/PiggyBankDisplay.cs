@@ -83,9 +83,9 @@ namespace MapScene {
         }
 
         private void SetCoinsText(int coinAmount) {
-            // A total of exactly 600 shows the localized "full" label with the exclamation mark
-            // instead of the number and coin icon.
-            if (coinAmount == 600) {
+            // A full bank (exactly MaxCoins) shows the localized "full" label with the exclamation
+            // mark instead of the number and coin icon.
+            if (coinAmount == PiggyBankEventManager.MaxCoins) {
                 Vector3 position = new Vector3(-1.436f, 0.2f, 0.0f);
                 CoinsText.transform.localPosition = position;
                 CoinsText.text = I2.Loc.ScriptLocalization.Get("PiggyBankMapButtonFull").ToUpper();
