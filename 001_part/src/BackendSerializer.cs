@@ -24,12 +24,12 @@ public sealed partial class BackendSerializer : TypeModel {
         case 12: return Read((caravan.protobuf.messages.ClJoinResponseMessage)value, source);
         // Enum keys go through a helper because the value may be null, and unboxing null to an
         // enum throws.
-        case 13: return _13(value, source);
+        case 13: return ReadClJoinStatusType(value, source);
         case 14: return Read((caravan.protobuf.messages.ClLeaderboard)value, source);
         case 15: return Read((caravan.protobuf.messages.ClMember)value, source);
         case 16: return Read((caravan.protobuf.messages.ClStatusMessage)value, source);
         case 17: return Read((caravan.protobuf.messages.ClStatusResponseMessage)value, source);
-        case 18: return _18(value, source);
+        case 18: return ReadClStatusType(value, source);
         case 19: return Read((caravan.protobuf.messages.ClSyncLevelMessage)value, source);
         case 20: return Read((caravan.protobuf.messages.ClSyncLevelResponseMessage)value, source);
         case 21: return Read((caravan.protobuf.messages.ClUserScoresMessage)value, source);
@@ -68,7 +68,7 @@ public sealed partial class BackendSerializer : TypeModel {
         case 54: return Read((caravan.protobuf.messages.LoginMessage)value, source);
         case 55: return Read((caravan.protobuf.messages.LoginResponseMessage)value, source);
         case 56: return Read((caravan.protobuf.messages.MarkStarChestResponseMessage)value, source);
-        case 57: return _57(value, source);
+        case 57: return ReadMessageTypes(value, source);
         case 58: return Read((caravan.protobuf.messages.PingResponseMessage)value, source);
         case 59: return Read((caravan.protobuf.messages.PlayersLeaderboardEntry)value, source);
         case 60: return Read((caravan.protobuf.messages.RemoteCoins)value, source);
@@ -77,7 +77,7 @@ public sealed partial class BackendSerializer : TypeModel {
         case 63: return Read((caravan.protobuf.messages.RemoteSaleData)value, source);
         case 64: return Read((caravan.protobuf.messages.Request)value, source);
         case 65: return Read((caravan.protobuf.messages.Response)value, source);
-        case 66: return _66(value, source);
+        case 66: return ReadResultCodes(value, source);
         case 67: return Read((caravan.protobuf.messages.SendLogFileMessage)value, source);
         case 68: return Read((caravan.protobuf.messages.SendTicketMessage)value, source);
         case 69: return Read((caravan.protobuf.messages.StClaimMessage)value, source);
@@ -114,27 +114,27 @@ public sealed partial class BackendSerializer : TypeModel {
     /// reference type can be cast from null. These helpers substitute the enum's default value when
     /// no existing value is passed, then read the incoming value from the stream.
     /// </summary>
-    internal static object _13(object value, ProtoBuf.ProtoReader source) {
+    internal static object ReadClJoinStatusType(object value, ProtoBuf.ProtoReader source) {
         // With a null value the read starts from default(ClJoinStatusType); casting null straight
         // to the enum would throw a NullReferenceException.
         return value==null ? Read(default(caravan.protobuf.messages.ClJoinStatusType), source) : Read((caravan.protobuf.messages.ClJoinStatusType)value, source);
     }
     /// <summary>
-    /// This is the same null guard as _13, applied to ClStatusType at key 18.
+    /// This is the same null guard as ReadClJoinStatusType, applied to ClStatusType at key 18.
     /// </summary>
-    internal static object _18(object value, ProtoBuf.ProtoReader source) {
+    internal static object ReadClStatusType(object value, ProtoBuf.ProtoReader source) {
         return value==null ? Read(default(caravan.protobuf.messages.ClStatusType), source) : Read((caravan.protobuf.messages.ClStatusType)value, source);
     }
     /// <summary>
-    /// This is the same null guard as _13, applied to MessageTypes at key 57.
+    /// This is the same null guard as ReadClJoinStatusType, applied to MessageTypes at key 57.
     /// </summary>
-    internal static object _57(object value, ProtoBuf.ProtoReader source) {
+    internal static object ReadMessageTypes(object value, ProtoBuf.ProtoReader source) {
         return value==null ? Read(default(caravan.protobuf.messages.MessageTypes), source) : Read((caravan.protobuf.messages.MessageTypes)value, source);
     }
     /// <summary>
-    /// This is the same null guard as _13, applied to ResultCodes at key 66.
+    /// This is the same null guard as ReadClJoinStatusType, applied to ResultCodes at key 66.
     /// </summary>
-    internal static object _66(object value, ProtoBuf.ProtoReader source) {
+    internal static object ReadResultCodes(object value, ProtoBuf.ProtoReader source) {
         return value==null ? Read(default(caravan.protobuf.messages.ResultCodes), source) : Read((caravan.protobuf.messages.ResultCodes)value, source);
     }
 
@@ -164,13 +164,13 @@ public sealed partial class BackendSerializer : TypeModel {
         knownTypes.Add(typeof(caravan.protobuf.messages.ClJoinMessage), 11);
         knownTypes.Add(typeof(caravan.protobuf.messages.ClJoinResponseMessage), 12);
         // ClJoinStatusType is registered like a message type, but it is an enum, which is why
-        // Deserialize routes key 13 through _13 rather than through a direct cast.
+        // Deserialize routes key 13 through ReadClJoinStatusType rather than through a direct cast.
         knownTypes.Add(typeof(caravan.protobuf.messages.ClJoinStatusType), 13);
         knownTypes.Add(typeof(caravan.protobuf.messages.ClLeaderboard), 14);
         knownTypes.Add(typeof(caravan.protobuf.messages.ClMember), 15);
         knownTypes.Add(typeof(caravan.protobuf.messages.ClStatusMessage), 16);
         knownTypes.Add(typeof(caravan.protobuf.messages.ClStatusResponseMessage), 17);
-        // ClStatusType is an enum, so key 18 is handled by _18.
+        // ClStatusType is an enum, so key 18 is handled by ReadClStatusType.
         knownTypes.Add(typeof(caravan.protobuf.messages.ClStatusType), 18);
         knownTypes.Add(typeof(caravan.protobuf.messages.ClSyncLevelMessage), 19);
         knownTypes.Add(typeof(caravan.protobuf.messages.ClSyncLevelResponseMessage), 20);
@@ -210,7 +210,7 @@ public sealed partial class BackendSerializer : TypeModel {
         knownTypes.Add(typeof(caravan.protobuf.messages.LoginMessage), 54);
         knownTypes.Add(typeof(caravan.protobuf.messages.LoginResponseMessage), 55);
         knownTypes.Add(typeof(caravan.protobuf.messages.MarkStarChestResponseMessage), 56);
-        // MessageTypes is an enum, so key 57 is handled by _57.
+        // MessageTypes is an enum, so key 57 is handled by ReadMessageTypes.
         knownTypes.Add(typeof(caravan.protobuf.messages.MessageTypes), 57);
         knownTypes.Add(typeof(caravan.protobuf.messages.PingResponseMessage), 58);
         knownTypes.Add(typeof(caravan.protobuf.messages.PlayersLeaderboardEntry), 59);
@@ -220,7 +220,7 @@ public sealed partial class BackendSerializer : TypeModel {
         knownTypes.Add(typeof(caravan.protobuf.messages.RemoteSaleData), 63);
         knownTypes.Add(typeof(caravan.protobuf.messages.Request), 64);
         knownTypes.Add(typeof(caravan.protobuf.messages.Response), 65);
-        // ResultCodes is an enum, so key 66 is handled by _66.
+        // ResultCodes is an enum, so key 66 is handled by ReadResultCodes.
         knownTypes.Add(typeof(caravan.protobuf.messages.ResultCodes), 66);
         knownTypes.Add(typeof(caravan.protobuf.messages.SendLogFileMessage), 67);
         knownTypes.Add(typeof(caravan.protobuf.messages.SendTicketMessage), 68);
