@@ -1,5 +1,5 @@
 // Stand-in for DOTween (DG.Tweening), which no registry serves: the tweens, sequences and eases
-// that the 003 scripts call. Tweens change their targets' values over the stand-in's frames and
+// that the game scripts call. Tweens change their targets' values over the stand-in's frames and
 // callbacks fire at their times.
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,5 @@
 // Stand-in for I2 Localization's ScriptLocalization, which no registry serves: it looks a term up in
-// the language data file that ships with the 003 code (Localization/English.txt, one
+// the language data file that ships with the game scripts (Localization/English.txt, one
 // "Term<TAB>Text" a line). A term the file lacks reads as null, as the library gives for it.
 using System;
 using System.Collections.Generic;

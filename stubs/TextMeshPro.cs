@@ -1,5 +1,5 @@
 // Stand-in for TextMesh Pro's TextMeshPro component, which no registry serves: it holds the text
-// and the look that the 003 scripts set; drawing it is the device's.
+// and the look that the game scripts set; drawing it is the device's.
 using UnityEngine;
 
 namespace TMPro

@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine (UnityEngine), which no registry serves: only the members that the
-// 003 scripts call, doing their work in memory. Rendering, sound and input are the device's and are
+// game scripts call, doing their work in memory. Rendering, sound and input are the device's and are
 // not rebuilt. StandIn, at the end, is this stand-in's own: it runs frames and makes blank prefabs.
 using System;
 using System.Collections;
