@@ -323,7 +323,7 @@ namespace Dialogs
             // instead of compounding.
             PiggyContent.transform.DOKill();
             PiggyContent.transform.localScale = Vector3.one * 0.65f;
-            PiggyContent.transform.DOPunchScale(Vector3.one * CoinCollectStartTime, 0.3f, 10, 1);
+            PiggyContent.transform.DOPunchScale(Vector3.one * 0.1f, 0.3f, 10, 1);
             CoinHitParticle.time = 0;
             CoinHitParticle.Play();
         }

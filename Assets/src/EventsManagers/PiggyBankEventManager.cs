@@ -115,8 +115,8 @@ namespace EventsManagers
             get
             {
                 // One-time mode counts as permanent only until the user's first purchase.
-                bool status = !IsUserPurchasedPiggyBank() && ABStatus == ABStatusOneTime;
-                return ABStatus == ABStatusPermanent || status || ABStatus == ABStatusIncremental;
+                bool oneTimeNotPurchased = !IsUserPurchasedPiggyBank() && ABStatus == ABStatusOneTime;
+                return ABStatus == ABStatusPermanent || oneTimeNotPurchased || ABStatus == ABStatusIncremental;
             }
         }
 
