@@ -223,9 +223,9 @@ namespace UnityEngine
     public class Material : Object
     {
         public Texture mainTexture;
-        internal Dictionary<string, object> values = new Dictionary<string, object>();
-        public void SetFloat(string property, float value) { values[property] = value; }
-        public void SetColor(string property, Color value) { values[property] = value; }
+        // Shader values are drawing, the device's part.
+        public void SetFloat(string property, float value) { }
+        public void SetColor(string property, Color value) { }
     }
 
     public class Renderer : Component
