@@ -50,9 +50,7 @@ public abstract class GameTest
     /// <summary>Stores the user's properties and a piggy-bank event, and hands it on.</summary>
     protected static PiggyBankEventManager StartEvent(string abStatus, int coins = 0, int id = 1, int secondsLeft = 2 * 24 * 3600, int highestLevel = 20)
     {
-        Store.UpdateOrCreateValueByKey(UserIdHelper.KeyUserId, "u1");
-        if (abStatus != null) Store.UpdateOrCreateValueByKey("KeyAB_PiggyBank", abStatus);
-        Store.UpdateOrCreateValueByKey(LevelHelper.KeyHighestLevelUserWon, highestLevel.ToString());
+        Host.StoreProperties("u1", abStatus, highestLevel);
         InventoryHelper.Instance.SetItemAmount(InventoryItemType.PiggyBank, coins, true, false);
         var eventEntity = new EventEntity { Id = id, EndTime = (int)DateTimeExtensions.NowInTotalSeconds() + secondsLeft };
         DataHelper.Events.Add(eventEntity);
